@@ -14,11 +14,7 @@ public class AdmobAd
 	public void LoadBannerAd(BannerAdType type, AdLayout layout) => banner = $"{type} banner at {layout}";
 	public void ShowBannerAd() { if (banner != null) Console.WriteLine($"AdMob: showing the {banner}"); }
 	public void HideBannerAd() { if (banner != null) Console.WriteLine($"AdMob: hiding the {banner}"); }
-	public void LoadInterstitialAd(bool showWhenLoaded)
-	{
-		interstitialLoaded = true;
-		if (showWhenLoaded) ShowInterstitialAd();
-	}
+	public void LoadInterstitialAd(bool _) => interstitialLoaded = true;
 	public void ShowInterstitialAd()
 	{
 		if (interstitialLoaded) Console.WriteLine("AdMob: showing the interstitial");
