@@ -45,5 +45,5 @@ static void Run(IEnumerator coroutine, int frames)
 {
 	int frame = 0;
 	while (frame < frames && coroutine.MoveNext()) frame++;
-	Console.WriteLine(frame < frames ? $"coroutine ended after {frame} yields" : "coroutine still waiting");
+	if (frame == frames) Console.WriteLine("coroutine still waiting");
 }
