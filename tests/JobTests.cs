@@ -77,8 +77,8 @@ public class JobTests
 		ads.Load_Admob_Banner();
 		ads.Show_Admob_Bnanner();
 		ads.Hide_admob_banner();
-		ads.Show_Admob_InterstitialAd();
 		ads.Load_Admob_InterstitialAd();
+		ads.Show_Admob_InterstitialAd();
 		Assert.Equal(["Chartboost: showing", "AdMob: showing", "AdMob: hiding", "AdMob: showing"],
 			Lines().Select(line => string.Join(' ', line.Split(' ')[..2])));
 	}
